@@ -166,7 +166,7 @@ namespace WebApplication2
         bool isHamniazOK(string lessonCode)
         {
 
-            bool found = true, foundInPassedLessons = true, foundInSelectedLessons = true;
+            bool found = true, foundInPassedLessons = true, foundInSelectedLessons = false;
 
             DataTable dtList = (DataTable)Session["dtList"];
 

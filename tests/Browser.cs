@@ -63,6 +63,24 @@ namespace WebApplication2.Tests
             return WebUtility.HtmlDecode(Regex.Match(Page, "id=\"[^\"]*_" + id + "\"[^>]*>([^<]*)<").Groups[1].Value);
         }
 
+        /// <summary>The HTML of the table (GridView or DataGrid) whose ID ends with id.</summary>
+        public string Table(string id)
+        {
+            return Regex.Match(Page, "<table[^>]*id=\"[^\"]*_" + id + "\".*?</table>", RegexOptions.Singleline).Value;
+        }
+
+        /// <summary>The name of the check box in the lesson grid's row for lessonCode.</summary>
+        public string Tick(string lessonCode)
+        {
+            return Regex.Match(Page, "name=\"([^\"]*)\\$LessonCode\" value=\"" + lessonCode + "\"").Groups[1].Value + "$chkBatchAction";
+        }
+
+        /// <summary>The lesson codes in the hidden fields of the lesson grid.</summary>
+        public string[] ListedLessons()
+        {
+            return Regex.Matches(Page, "\\$LessonCode\" value=\"([^\"]*)\"").Select(m => m.Groups[1].Value).ToArray();
+        }
+
         public string SignIn(string studentNo)
         {
             Get("WebForm1.aspx");

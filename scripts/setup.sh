@@ -5,7 +5,7 @@ ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/.." && pwd)"
 cd "$ROOT"
 
 missing=""
-for tool in mono:mono-complete fastcgi-mono-server4:mono-fastcgi-server4 nginx:nginx-light pg_ctlcluster:postgresql; do
+for tool in curl:curl mono:mono-complete fastcgi-mono-server4:mono-fastcgi-server4 nginx:nginx-light pg_ctlcluster:postgresql; do
     command -v "${tool%%:*}" >/dev/null || missing="$missing ${tool#*:}"
 done
 if [ -n "$missing" ]; then

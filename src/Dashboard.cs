@@ -26,7 +26,7 @@ namespace WebApplication2
             lblAvg.Text = this.repo.getPishbiniInfo(sess).moadel.ToString();
             lblHoosh.Text = this.repo.getPishbiniInfo(sess).hosh.ToString();
             lblSakht.Text = this.repo.getPishbiniInfo(sess).sakht.ToString();
-            lblVaziat.Text = this.repo.getPishbiniInfo(sess).sakht.ToString();
+            lblVaziat.Text = this.repo.getPishbiniInfo(sess).pishraft.ToString();
         }
     }
 

@@ -455,8 +455,7 @@ namespace WebApplication2
 
             for (int i = 0; i < result.Count; i++)
             {
-                // The "No" column counts from 0, not 1.
-                PishbiniTable.Rows.Add(i, result[i].LessonName, result[i].LessonCode, result[i].UnitNo, result[i].score);
+                PishbiniTable.Rows.Add(i + 1, result[i].LessonName, result[i].LessonCode, result[i].UnitNo, result[i].score);
             }
 
             return PishbiniTable;

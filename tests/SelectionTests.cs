@@ -121,6 +121,12 @@ namespace WebApplication2.Tests
 
             browser.Get("WebForm2.aspx");
             Assert.Equal("شما قبلاً انتخاب واحد کرده اید و هم اکنون مجاز به انتخاب واحد نمی باشید", browser.Text("lblMessage0"));
+
+            browser.Get("WebForm6.aspx");
+            Assert.Equal("1", browser.Text("cphMain_lblTerm"));
+            Assert.Matches("^9001[0-9]{14}$", browser.Text("lblEntekhabVahedCode"));
+            Assert.Contains("<td>101</td>", browser.Table("gridView1"));
+            Assert.Contains("<td>201</td>", browser.Table("gridView1"));
         }
     }
 }

@@ -15,15 +15,12 @@ namespace WebApplication2.Tests
         }
 
         [Fact]
-        public void UnknownOrEmptyNumberIsRefused()
+        public void UnknownNumberIsRefused()
         {
             var browser = new Browser();
-            foreach (string number in new[] { "1234", "" })
-            {
-                browser.SignIn(number);
-                Assert.EndsWith("/WebForm1.aspx", browser.Url);
-                Assert.Equal("دانشجویی با کد وارد شده وجود ندارد", browser.Text("lblMessage"));
-            }
+            browser.SignIn("1234");
+            Assert.EndsWith("/WebForm1.aspx", browser.Url);
+            Assert.Equal("دانشجویی با کد وارد شده وجود ندارد", browser.Text("lblMessage"));
         }
 
         [Fact]

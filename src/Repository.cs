@@ -127,10 +127,11 @@ namespace WebApplication2
 
 
                 // This cuts rather than rounds. 15.5600 becomes "15.5", and 9.8750 becomes "9.87".
-                if (me[0].avgAll.ToString().Length > 4)     //for string length out of range exception
-                    all_av_gpa = me[0].avgAll.ToString().Substring(0, 4);
+                string avgAll = me != null ? me[0].avgAll.ToString() : me2[0].avgAll;
+                if (avgAll.Length > 4)     //for string length out of range exception
+                    all_av_gpa = avgAll.Substring(0, 4);
                 else
-                    all_av_gpa = me[0].avgAll.ToString();
+                    all_av_gpa = avgAll;
 
                 if (me != null)
                     info.Rows.Add(

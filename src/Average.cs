@@ -2,39 +2,14 @@ namespace WebApplication2
 {
     public partial class Average
     {
-        private string _StudentNo;
-        public string StudentNo
-        {
-            get { return _StudentNo; }
-            set { _StudentNo = value; }
-        }
+        public string StudentNo { get; set; }
 
-        private short _Term;
-        public short Term
-        {
-            get { return _Term; }
-            set { _Term = value; }
-        }
+        public short Term { get; set; }
 
-        private decimal _TermAvg;
-        public decimal TermAvg
-        {
-            get { return _TermAvg; }
-            set { _TermAvg = value; }
-        }
+        public decimal TermAvg { get; set; }
 
-        private int _PassedUnit;
-        public int PassedUnit
-        {
-            get { return _PassedUnit; }
-            set { _PassedUnit = value; }
-        }
+        public int PassedUnit { get; set; }
 
-        private int _FailedUnit;
-        public int FailedUnit
-        {
-            get { return _FailedUnit; }
-            set { _FailedUnit = value; }
-        }
+        public int FailedUnit { get; set; }
     }
 }

@@ -2,25 +2,10 @@ namespace WebApplication2
 {
     public partial class EntekhabChild
     {
-        private int _ID;
-        public int ID
-        {
-            get { return _ID; }
-            set { _ID = value; }
-        }
+        public int ID { get; set; }
 
-        private string _EntekhabCode;
-        public string EntekhabCode
-        {
-            get { return _EntekhabCode; }
-            set { _EntekhabCode = value; }
-        }
+        public string EntekhabCode { get; set; }
 
-        private string _LessonCode;
-        public string LessonCode
-        {
-            get { return _LessonCode; }
-            set { _LessonCode = value; }
-        }
+        public string LessonCode { get; set; }
     }
 }

@@ -2,39 +2,14 @@ namespace WebApplication2
 {
     public partial class EntekhabParent
     {
-        private string _EntekhabCode;
-        public string EntekhabCode
-        {
-            get { return _EntekhabCode; }
-            set { _EntekhabCode = value; }
-        }
+        public string EntekhabCode { get; set; }
 
-        private string _StudentCode;
-        public string StudentCode
-        {
-            get { return _StudentCode; }
-            set { _StudentCode = value; }
-        }
+        public string StudentCode { get; set; }
 
-        private string _Date;
-        public string Date
-        {
-            get { return _Date; }
-            set { _Date = value; }
-        }
+        public string Date { get; set; }
 
-        private string _Time;
-        public string Time
-        {
-            get { return _Time; }
-            set { _Time = value; }
-        }
+        public string Time { get; set; }
 
-        private short _Term;
-        public short Term
-        {
-            get { return _Term; }
-            set { _Term = value; }
-        }
+        public short Term { get; set; }
     }
 }

@@ -2,60 +2,20 @@ namespace WebApplication2
 {
     public partial class Lesson
     {
-        private string _LessonCode;
-        public string LessonCode
-        {
-            get { return _LessonCode; }
-            set { _LessonCode = value; }
-        }
+        public string LessonCode { get; set; }
 
-        private string _LessonName;
-        public string LessonName
-        {
-            get { return _LessonName; }
-            set { _LessonName = value; }
-        }
+        public string LessonName { get; set; }
 
-        private short _UnitNo;
-        public short UnitNo
-        {
-            get { return _UnitNo; }
-            set { _UnitNo = value; }
-        }
+        public short UnitNo { get; set; }
 
-        private int _AmoozeshGroupID;
-        public int AmoozeshGroupID
-        {
-            get { return _AmoozeshGroupID; }
-            set { _AmoozeshGroupID = value; }
-        }
+        public int AmoozeshGroupID { get; set; }
 
-        private int _DividedGroupID;
-        public int DividedGroupID
-        {
-            get { return _DividedGroupID; }
-            set { _DividedGroupID = value; }
-        }
+        public int DividedGroupID { get; set; }
 
-        private string _PreLessons;
-        public string PreLessons
-        {
-            get { return _PreLessons; }
-            set { _PreLessons = value; }
-        }
+        public string PreLessons { get; set; }
 
-        private short _Emtiaz;
-        public short Emtiaz
-        {
-            get { return _Emtiaz; }
-            set { _Emtiaz = value; }
-        }
+        public short Emtiaz { get; set; }
 
-        private decimal _Taklif;
-        public decimal Taklif
-        {
-            get { return _Taklif; }
-            set { _Taklif = value; }
-        }
+        public decimal Taklif { get; set; }
     }
 }

@@ -44,82 +44,27 @@ namespace WebApplication2
     
     public partial class student
     {
-        private string _StudentNo;
-        public string StudentNo
-        {
-            get { return _StudentNo; }
-            set { _StudentNo = value; }
-        }
+        public string StudentNo { get; set; }
     
-        private string _FirstName;
-        public string FirstName
-        {
-            get { return _FirstName; }
-            set { _FirstName = value; }
-        }
+        public string FirstName { get; set; }
     
-        private string _LastName;
-        public string LastName
-        {
-            get { return _LastName; }
-            set { _LastName = value; }
-        }
+        public string LastName { get; set; }
     
-        private Nullable<decimal> _DiplomAve;
-        public Nullable<decimal> DiplomAve
-        {
-            get { return _DiplomAve; }
-            set { _DiplomAve = value; }
-        }
+        public Nullable<decimal> DiplomAve { get; set; }
     
-        private Nullable<bool> _IsShahed;
-        public Nullable<bool> IsShahed
-        {
-            get { return _IsShahed; }
-            set { _IsShahed = value; }
-        }
+        public Nullable<bool> IsShahed { get; set; }
     
-        private Nullable<short> _EnterYear;
-        public Nullable<short> EnterYear
-        {
-            get { return _EnterYear; }
-            set { _EnterYear = value; }
-        }
+        public Nullable<short> EnterYear { get; set; }
 
-        public virtual ICollection<all_grades> all_grades
-        {
-            get { return _all_grades; }
-            set { _all_grades = value; }
-        }
-        private ICollection<all_grades> _all_grades;
+        public virtual ICollection<all_grades> all_grades { get; set; }
     
-        public virtual ICollection<Average> Averages
-        {
-            get { return _Averages; }
-            set { _Averages = value; }
-        }
-        private ICollection<Average> _Averages;
+        public virtual ICollection<Average> Averages { get; set; }
     
-        public virtual ICollection<EntekhabParent> EntekhabParents
-        {
-            get { return _EntekhabParents; }
-            set { _EntekhabParents = value; }
-        }
-        private ICollection<EntekhabParent> _EntekhabParents;
+        public virtual ICollection<EntekhabParent> EntekhabParents { get; set; }
     
-        public virtual ICollection<grade> grades
-        {
-            get { return _grades; }
-            set { _grades = value; }
-        }
-        private ICollection<grade> _grades;
+        public virtual ICollection<grade> grades { get; set; }
     
-        public virtual ICollection<pishbini> pishbinis
-        {
-            get { return _pishbinis; }
-            set { _pishbinis = value; }
-        }
-        private ICollection<pishbini> _pishbinis;
+        public virtual ICollection<pishbini> pishbinis { get; set; }
 
         public student()
         {

@@ -2,46 +2,16 @@ namespace WebApplication2
 {
     public partial class all_grades
     {
-        private string _StudentNo;
-        public string StudentNo
-        {
-            get { return _StudentNo; }
-            set { _StudentNo = value; }
-        }
+        public string StudentNo { get; set; }
 
-        private string _LessonCode;
-        public string LessonCode
-        {
-            get { return _LessonCode; }
-            set { _LessonCode = value; }
-        }
+        public string LessonCode { get; set; }
 
-        private short _Term;
-        public short Term
-        {
-            get { return _Term; }
-            set { _Term = value; }
-        }
+        public short Term { get; set; }
 
-        private short _UnitNo;
-        public short UnitNo
-        {
-            get { return _UnitNo; }
-            set { _UnitNo = value; }
-        }
+        public short UnitNo { get; set; }
 
-        private decimal _Grade;
-        public decimal Grade
-        {
-            get { return _Grade; }
-            set { _Grade = value; }
-        }
+        public decimal Grade { get; set; }
 
-        private bool _Passed;
-        public bool Passed
-        {
-            get { return _Passed; }
-            set { _Passed = value; }
-        }
+        public bool Passed { get; set; }
     }
 }

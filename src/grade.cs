@@ -2,18 +2,8 @@ namespace WebApplication2
 {
     public partial class grade
     {
-        private int _ID;
-        public int ID
-        {
-            get { return _ID; }
-            set { _ID = value; }
-        }
+        public int ID { get; set; }
 
-        private string _StudentNo;
-        public string StudentNo
-        {
-            get { return _StudentNo; }
-            set { _StudentNo = value; }
-        }
+        public string StudentNo { get; set; }
     }
 }

@@ -2,46 +2,16 @@ namespace WebApplication2
 {
     public partial class pishbini
     {
-        private string _StdNo;
-        public string StdNo
-        {
-            get { return _StdNo; }
-            set { _StdNo = value; }
-        }
+        public string StdNo { get; set; }
 
-        private string _LessonCode;
-        public string LessonCode
-        {
-            get { return _LessonCode; }
-            set { _LessonCode = value; }
-        }
+        public string LessonCode { get; set; }
 
-        private short _score;
-        public short score
-        {
-            get { return _score; }
-            set { _score = value; }
-        }
+        public short score { get; set; }
 
-        private int _sakht;
-        public int sakht
-        {
-            get { return _sakht; }
-            set { _sakht = value; }
-        }
+        public int sakht { get; set; }
 
-        private int _hosh;
-        public int hosh
-        {
-            get { return _hosh; }
-            set { _hosh = value; }
-        }
+        public int hosh { get; set; }
 
-        private int _pishraft;
-        public int pishraft
-        {
-            get { return _pishraft; }
-            set { _pishraft = value; }
-        }
+        public int pishraft { get; set; }
     }
 }

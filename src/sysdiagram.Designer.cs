@@ -4,39 +4,14 @@ namespace WebApplication2
     
     public partial class sysdiagram
     {
-        private string _name;
-        public string name
-        {
-            get { return _name; }
-            set { _name = value; }
-        }
+        public string name { get; set; }
     
-        private int _principal_id;
-        public int principal_id
-        {
-            get { return _principal_id; }
-            set { _principal_id = value; }
-        }
+        public int principal_id { get; set; }
     
-        private int _diagram_id;
-        public int diagram_id
-        {
-            get { return _diagram_id; }
-            set { _diagram_id = value; }
-        }
+        public int diagram_id { get; set; }
     
-        private Nullable<int> _version;
-        public Nullable<int> version
-        {
-            get { return _version; }
-            set { _version = value; }
-        }
+        public Nullable<int> version { get; set; }
     
-        private byte[] _definition;
-        public byte[] definition
-        {
-            get { return _definition; }
-            set { _definition = value; }
-        }
+        public byte[] definition { get; set; }
     }
 }

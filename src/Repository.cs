@@ -37,9 +37,8 @@ namespace WebApplication2
                 // Single throws for an unknown student or a duplicated StudentNo, and the catch
                 // then returns an empty string. The student is queried twice, once per name part.
                 string name = entities.students.Single(student => student.StudentNo == studentID).FirstName;
-                string space = " ";
                 string name2 = entities.students.Single(student => student.StudentNo == studentID).LastName;
-                return name + space + name2;
+                return name + " " + name2;
 
             }
             catch
@@ -71,7 +70,7 @@ namespace WebApplication2
             public int passedAll { get; set; }
             public int failedAll { get; set; }
         }
-        private class All2
+        private class AllAsText
         {
             public string avgAll { get; set; }
             public string unitsAll { get; set; }
@@ -82,19 +81,19 @@ namespace WebApplication2
         {
 
             // TOP(1) with a descending Term sort keeps only the row for the student's latest term.
-            List<Average> toshnav = entities.Database.SqlQuery<Average>("SELECT TOP(1) * FROM Average WHERE StudentNo={0} order By Term Desc", studentID).ToList();
+            List<Average> lastTermAverage = entities.Database.SqlQuery<Average>("SELECT TOP(1) * FROM Average WHERE StudentNo={0} order By Term Desc", studentID).ToList();
 
-            List<All> me = null;
-            List<All2> me2 = null;
+            List<All> all = null;
+            List<AllAsText> allAsText = null;
 
             try
             {
 
                 // Adding 0.00 makes the sum decimal before dividing by the count of terms. Terms
                 // averaging 15 and 16 give 31.00 / 2 = 15.50.
-                me = entities.Database.SqlQuery<All>("SELECT SUM(TermAvg + 0.00)/COUNT(StudentNo) as avgAll,SUM(PassedUnit) + SUM(FailedUnit) as unitsAll,SUM(PassedUnit) as passedAll,SUM(FailedUnit) as failedAll FROM Average WHERE StudentNo={0}", studentID).ToList();
+                all = entities.Database.SqlQuery<All>("SELECT SUM(TermAvg + 0.00)/COUNT(StudentNo) as avgAll,SUM(PassedUnit) + SUM(FailedUnit) as unitsAll,SUM(PassedUnit) as passedAll,SUM(FailedUnit) as failedAll FROM Average WHERE StudentNo={0}", studentID).ToList();
             }
-            catch { me = null; me2 = entities.Database.SqlQuery<All2>("SELECT SUM(TermAvg + 0.00)/COUNT(StudentNo) as avgAll,SUM(PassedUnit) + SUM(FailedUnit) as unitsAll,SUM(PassedUnit) as passedAll,SUM(FailedUnit) as failedAll FROM Average WHERE StudentNo={0}", studentID).ToList(); }
+            catch { all = null; allAsText = entities.Database.SqlQuery<AllAsText>("SELECT SUM(TermAvg + 0.00)/COUNT(StudentNo) as avgAll,SUM(PassedUnit) + SUM(FailedUnit) as unitsAll,SUM(PassedUnit) as passedAll,SUM(FailedUnit) as failedAll FROM Average WHERE StudentNo={0}", studentID).ToList(); }
 
             DataTable info = new DataTable();
 
@@ -114,39 +113,39 @@ namespace WebApplication2
             string certificatedUnits = "";
             string all_av_gpa = "";
 
-            if (toshnav.Count > 0)
+            if (lastTermAverage.Count > 0)
             {
                 // Averages of 17 or more give "24", below 12 give "14", and 12 up to under 17 give
                 // "20". An average of 11.99 gives "14".
-                if (toshnav[0].TermAvg >= 17)       //just for good averages
+                if (lastTermAverage[0].TermAvg >= 17)       //just for good averages
                     certificatedUnits = "24";
-                else if (toshnav[0].TermAvg < 12)
+                else if (lastTermAverage[0].TermAvg < 12)
                     certificatedUnits = "14";
                 else
                     certificatedUnits = "20";
 
 
                 // This cuts rather than rounds. 15.5600 becomes "15.5", and 9.8750 becomes "9.87".
-                string avgAll = me != null ? me[0].avgAll.ToString() : me2[0].avgAll;
+                string avgAll = all != null ? all[0].avgAll.ToString() : allAsText[0].avgAll;
                 if (avgAll.Length > 4)     //for string length out of range exception
                     all_av_gpa = avgAll.Substring(0, 4);
                 else
                     all_av_gpa = avgAll;
 
-                if (me != null)
+                if (all != null)
                     info.Rows.Add(
                         studentGetName(studentID),    //name
                         studentID,      //StudentoCode
-                        (toshnav[0].Term + 1).ToString(),    //last term
+                        (lastTermAverage[0].Term + 1).ToString(),    //last term
                         certificatedUnits,  //certificated Units
-                        (toshnav[0].TermAvg).ToString(),    // Last AVG
-                        (toshnav[0].PassedUnit + toshnav[0].FailedUnit).ToString() //Last Taken units
-                        , (toshnav[0].PassedUnit).ToString() //Last Passed units
-                        , (toshnav[0].FailedUnit).ToString() //Last FAiled units
+                        lastTermAverage[0].TermAvg.ToString(),    // Last AVG
+                        (lastTermAverage[0].PassedUnit + lastTermAverage[0].FailedUnit).ToString() //Last Taken units
+                        , lastTermAverage[0].PassedUnit.ToString() //Last Passed units
+                        , lastTermAverage[0].FailedUnit.ToString() //Last FAiled units
                         , all_av_gpa, //AVG
-                        me[0].unitsAll, //taken units
-                         me[0].passedAll, //Passed units
-                        me[0].failedAll   //Failed Units
+                        all[0].unitsAll, //taken units
+                         all[0].passedAll, //Passed units
+                        all[0].failedAll   //Failed Units
                         );
 
 
@@ -154,16 +153,16 @@ namespace WebApplication2
                     info.Rows.Add(
                         studentGetName(studentID),    //name
                         studentID,      //StudentoCode
-                        (toshnav[0].Term + 1).ToString(),    //last term
+                        (lastTermAverage[0].Term + 1).ToString(),    //last term
                         certificatedUnits,  //certificated Units
-                        (toshnav[0].TermAvg).ToString(),    // Last AVG
-                        (toshnav[0].PassedUnit + toshnav[0].FailedUnit).ToString() //Last Taken units
-                        , (toshnav[0].PassedUnit).ToString() //Last Passed units
-                        , (toshnav[0].FailedUnit).ToString() //Last FAiled units
+                        lastTermAverage[0].TermAvg.ToString(),    // Last AVG
+                        (lastTermAverage[0].PassedUnit + lastTermAverage[0].FailedUnit).ToString() //Last Taken units
+                        , lastTermAverage[0].PassedUnit.ToString() //Last Passed units
+                        , lastTermAverage[0].FailedUnit.ToString() //Last FAiled units
                         , all_av_gpa, //AVG
-                        me2[0].unitsAll, //taken units
-                         me2[0].passedAll, //Passed units
-                        me2[0].failedAll   //Failed Units
+                        allAsText[0].unitsAll, //taken units
+                         allAsText[0].passedAll, //Passed units
+                        allAsText[0].failedAll   //Failed Units
                         );
             }
 
@@ -279,7 +278,7 @@ namespace WebApplication2
 
         }
 
-        public bool lessonIsPassed2(string lessonCode, string studentID)
+        public bool lessonIsPassedByCode(string lessonCode, string studentID)
         {
             // Same as lessonIsPassed, but this matches on LessonCode instead of LessonName.
             List<passed> result = entities.Database.SqlQuery<passed>("SELECT LessonName " +
@@ -343,7 +342,7 @@ namespace WebApplication2
             {
                 // When there is no selection yet, result is empty and indexing throws, so 0 is
                 // returned.
-                last = int.Parse(result[0].Term.ToString());
+                last = result[0].Term;
             }
             catch { last = 0; }
             return last;

@@ -212,7 +212,7 @@ namespace WebApplication2
 
                     if (!foundInGrid)
                     {
-                        if (repo.lessonIsPassed2(HamNiaz[i], sess))
+                        if (repo.lessonIsPassedByCode(HamNiaz[i], sess))
                             foundInPassedLessons = true;
                         else
                         {

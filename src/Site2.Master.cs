@@ -14,27 +14,27 @@ namespace WebApplication2
         {
 
             repo = new Repository();
-            string option;
+            string sess;
             try
             {
                 // A missing session entry makes ToString throw on null; the catch turns that into
                 // "", the same value logout stores.
-                option = Session["student"].ToString();
+                sess = Session["student"].ToString();
             }
             catch
             {
-                option = "";
+                sess = "";
             }
-            if (option!="")
+            if (sess!="")
             {
                 lblUser.Visible = true;
                 lbtnLogout.Visible = true;
-                lblUser.Text = "دانشجوی عزیز " + repo.studentGetName((Session["student"].ToString())) + " خوش آمدید";
+                lblUser.Text = "دانشجوی عزیز " + repo.studentGetName(Session["student"].ToString()) + " خوش آمدید";
             }
 
             
-            // Runs even when option is "", and Rows[0] assumes the query returns at least one row.
-            DataTable DT = repo.studentGetInformation(option);
+            // Runs even when sess is "", and Rows[0] assumes the query returns at least one row.
+            DataTable DT = repo.studentGetInformation(sess);
 
             lblName.Text = DT.Rows[0][0].ToString();
             lblStudentID.Text = DT.Rows[0][1].ToString();

@@ -45,15 +45,15 @@ namespace WebApplication2
         {
             repo = new Repository();
             dat = new DateAndTime();
-            EntekhabParent e1 = new EntekhabParent();
-            e1.EntekhabCode = sess + dat.getSaveDateTime();
-            e1.StudentCode = sess;
-            e1.Date = dat.getDate();
-            e1.Time = dat.getTime();
-            e1.Term = byte.Parse(Session["term"].ToString());
+            EntekhabParent entekhab = new EntekhabParent();
+            entekhab.EntekhabCode = sess + dat.getSaveDateTime();
+            entekhab.StudentCode = sess;
+            entekhab.Date = dat.getDate();
+            entekhab.Time = dat.getTime();
+            entekhab.Term = byte.Parse(Session["term"].ToString());
 
             DataTable dt = (DataTable)Session["dtList"];
-            repo.entekhabVahedCreate(e1, dt);
+            repo.entekhabVahedCreate(entekhab, dt);
 
             dt = new DataTable();
             dt.Columns.Add("LessonCode", typeof(string));

@@ -62,12 +62,12 @@ namespace WebApplication2
 
         protected void drdlTerm_SelectedIndexChanged(object sender, EventArgs e)
         {
-            EntekhabParent EntekhabParent = repo.entekhabGetSingle(sess, int.Parse(drdlTerm.SelectedValue));
-            lblEntekhabVahedCode.Text = EntekhabParent.EntekhabCode.ToString();
-            lblTerm.Text = EntekhabParent.Term.ToString();
-            lblDate.Text = EntekhabParent.Date.ToString();
-            lblTime.Text = EntekhabParent.Time.ToString();
-            gridView1.DataSource = repo.entekhabChildGetAll(EntekhabParent.EntekhabCode.ToString());
+            EntekhabParent entekhab = repo.entekhabGetSingle(sess, int.Parse(drdlTerm.SelectedValue));
+            lblEntekhabVahedCode.Text = entekhab.EntekhabCode.ToString();
+            lblTerm.Text = entekhab.Term.ToString();
+            lblDate.Text = entekhab.Date.ToString();
+            lblTime.Text = entekhab.Time.ToString();
+            gridView1.DataSource = repo.entekhabChildGetAll(entekhab.EntekhabCode.ToString());
             gridView1.DataBind();
         }
     }
